@@ -1,0 +1,36 @@
+using System;
+
+namespace Jallavia.Breeze.Client.Core.Commands
+{
+    public class TakeWhiteReferenceCommand : BreezeCommand
+    {
+        public TakeWhiteReferenceCommand() : base("TakeWhiteReference") { }
+
+        /// <summary>
+        /// Not used, ignore
+        /// </summary>
+        public String Action { get; set; }
+
+        /// <summary>
+        /// Path to which to save the reference to
+        /// </summary>
+        public String ReferencePath { get; set; }
+
+        /// <summary>
+        /// Display a progress dialog
+        /// </summary>
+        public bool Progress { get; set; }
+
+        /// <summary>
+        /// Use given camera, likely deprecated as the runtime takes care of this
+        /// </summary>
+        public Int32? CameraId { get; set; }
+
+        /// <summary>
+        /// Use specific integration time in ms
+        /// </summary>
+        public float? IntegrationTime { get; set; }
+
+        public static readonly TakeWhiteReferenceCommand Default = new TakeWhiteReferenceCommand();
+    }
+}
