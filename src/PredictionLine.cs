@@ -4,17 +4,32 @@ using System.Linq;
 
 namespace Jallavia.Breeze.Client.Core;
 
+/// <summary>
+/// Abstract class for handling prediction lines of different formats.
+/// </summary>
 public abstract class PredictionLine
 {
+    /// <summary>
+    /// Enumerates the supported line types
+    /// </summary>
     public enum PredictionLineType
     {
+        Id,
         SampleClassificationVector = 1,
         ClassificationVector = 2,
         QuantificationVector = 3,
-        ConfidenceValues = 4
+        ConfidenceValues = 4,
+        ColorVector, Cluster, X, Y, TimeStamp
     }
 
+    /// <summary>
+    /// The number of bytes the line will consume in a message byte[] array
+    /// </summary>
     public abstract int ByteCount { get; }
+
+    /// <summary>
+    /// If the line contains floats, get a value. Returns 0.0f otherwise.
+    /// </summary>
     public abstract float GetFloatValue(int index);
 
     protected PredictionLine(DateTimeOffset captureTime)
@@ -22,7 +37,14 @@ public abstract class PredictionLine
         CaptureTime = captureTime;
     }
 
-    public DateTimeOffset CaptureTime { get; }
+    /// <summary>
+    /// The time the prediction line was read locally
+    /// </summary>
+    public DateTimeOffset CaptureTime { get; protected set; }
+
+    /// <summary>
+    /// Retrieve the type of the line
+    /// </summary>
     public PredictionLineType Type { get; protected set; }
 
     public static List<PredictionLine> FromStream(byte[] data, DateTimeOffset captureTime, WorkflowSetup workflowSetup)
