@@ -20,9 +20,10 @@ namespace Jallavia.Breeze.Client.Core.Tests
                 var command = (BreezeCommand)constructor.Invoke(constructor.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue : "Value").ToArray());
                 foreach (var json in new[] { command.ToJson(), command.ToJson(true) })
                 {
-                    var names = JObject.Parse(json).Properties().Select(p => p.Name).SkipWhile(n => command is SendEventCommand && n != "Command");
+                    var parsed = JObject.Parse(json);
+                    var names = parsed.Properties().Select(p => p.Name).SkipWhile(n => command is SendEventCommand && n != "Command");
                     Assert.Equal(new[] { "Command", "Id" }, names.Take(2));
-                    Assert.Equal(command.Command, (string)JObject.Parse(json)["Command"]);
+                    Assert.Equal(command.Command, (string)parsed["Command"]);
                 }
             }
         }
