@@ -10,10 +10,10 @@ public class Visualization
 
     public void Save(XmlElement settingsNode)
     {
-        var actuatorsNode = settingsNode.OwnerDocument!.CreateElement("visualization");
-        settingsNode.AppendChild(actuatorsNode);
-        actuatorsNode.SetAttribute("direction", Direction);
-        actuatorsNode.SetAttribute("horizontalDirection", HorizontalDirection);
-        actuatorsNode.SetAttribute("verticalDirection", VerticalDirection);
+        var visualizationNode = settingsNode.OwnerDocument!.CreateElement("visualization");
+        settingsNode.AppendChild(visualizationNode);
+        visualizationNode.SetAttribute("direction", Direction);
+        visualizationNode.SetAttribute("horizontalDirection", HorizontalDirection);
+        visualizationNode.SetAttribute("verticalDirection", VerticalDirection);
     }
 }
