@@ -56,11 +56,10 @@ public abstract class PredictionLine
 
         while (position < data.Length)
         {
-            PredictionLine line;
             var type = lineTypes.First();
             lineTypes.RemoveAt(0);
 
-            line = type switch
+            PredictionLine line = type switch
             {
                 PredictionLineType.SampleClassificationVector => new ClassificationPredictionLine(captureTime, data, position, lineWidth, true),
                 PredictionLineType.ClassificationVector => new ClassificationPredictionLine(captureTime, data, position, lineWidth, false),
