@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using Jallavia.Breeze.Client.Core;
 
 namespace Jallavia.Breeze.Client.Core
 {
